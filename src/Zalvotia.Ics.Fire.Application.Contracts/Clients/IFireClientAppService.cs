@@ -13,6 +13,8 @@ namespace Zalvotia.Ics.Fire.Clients
 {
     /// <summary>
     /// 现场运维系统业务单位应用服务接口
+    /// CRUD contract for alarm panels; create and update share one input DTO, and lists are paged
+    /// and sorted.
     /// </summary>
     public interface IFireClientAppService : ICrudAppService<
         FireClientDto,
@@ -20,6 +22,9 @@ namespace Zalvotia.Ics.Fire.Clients
         PagedAndSortedResultRequestDto,
         CreateUpdateFireClientDto>
     {
+        /// <summary>
+        /// Returns every panel without paging, unlike the paged list.
+        /// </summary>
         Task<List<FireClientDto>> GetAllListAsync();
 
         /// <summary>

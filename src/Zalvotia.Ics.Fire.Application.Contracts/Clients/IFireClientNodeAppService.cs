@@ -13,6 +13,8 @@ namespace Zalvotia.Ics.Fire.Clients
 {
     /// <summary>
     /// 现场运维系统业务节点应用服务接口
+    /// CRUD contract for panel zones; its paged list takes a request that also carries the owning
+    /// panel id.
     /// </summary>
     public interface IFireClientNodeAppService : ICrudAppService<
         FireClientNodeDto,
@@ -20,6 +22,9 @@ namespace Zalvotia.Ics.Fire.Clients
         FireClientNodePagedAndSortedResultRequestDto,
         CreateUpdateFireClientNodeDto>
     {
+        /// <summary>
+        /// Returns every zone of one panel, unpaged.
+        /// </summary>
         Task<List<FireClientNodeDto>> GetAllListAsync(Guid clientId);
     }
 }

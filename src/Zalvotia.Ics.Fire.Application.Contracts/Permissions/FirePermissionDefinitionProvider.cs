@@ -14,10 +14,13 @@ namespace Zalvotia.Ics.Fire.Permissions
     {
         public override void Define(IPermissionDefinitionContext context)
         {
+            // Grants are stored by permission name, so renaming any name here drops existing
+            // grants.
             var moduleGroup = context.AddGroup(FirePermissions.GroupName, L("Permission:Fire"));
 
             // Record permissions and their children pass MultiTenancySides.Host, so they are
-            // offered only on the host side and can't be granted inside a tenant.
+            // offered only on the host side and can't be granted inside a tenant. Each child repeats
+            // Host because AddChild's side defaults to Both.
             var fireRecordPermission = moduleGroup.AddPermission(FirePermissions.FireRecord.Default, L("Permission:FireRecord"), MultiTenancySides.Host);
             fireRecordPermission.AddChild(FirePermissions.FireRecord.Create, L("Permission:Create"), MultiTenancySides.Host);
             fireRecordPermission.AddChild(FirePermissions.FireRecord.Update, L("Permission:Update"), MultiTenancySides.Host);

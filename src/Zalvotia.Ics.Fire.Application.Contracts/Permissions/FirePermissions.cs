@@ -6,6 +6,10 @@ using Volo.Abp.Reflection;
 
 namespace Zalvotia.Ics.Fire.Permissions
 {
+    /// <summary>
+    /// Permission names nest under GroupName, for example FireRecord.Update is
+    /// "Fire.FireRecord.Update".
+    /// </summary>
     public class FirePermissions
     {
         public const string GroupName = "Fire";
@@ -29,6 +33,10 @@ namespace Zalvotia.Ics.Fire.Permissions
         public class FireAlertRecord
         {
             public const string Default = GroupName + ".FireAlertRecord";
+            /// <summary>
+            /// Alarm records have only a Close permission, because their service offers no create
+            /// or delete.
+            /// </summary>
             public const string Close = Default + ".Close";
         }
         

@@ -9,6 +9,7 @@ namespace Zalvotia.Ics.Fire.Records
 {
     /// <summary>
     /// 告警记录应用服务接口
+    /// Read-only access to alarm records; closing is the only change this contract allows.
     /// </summary>
     public interface IFireAlertRecordAppService :
         IReadOnlyAppService<FireAlertRecordDto, Guid, PagedAndSortedResultRequestDto>,
@@ -16,6 +17,7 @@ namespace Zalvotia.Ics.Fire.Records
     {
         /// <summary>
         /// 完成火警关闭处理
+        /// Takes the record id plus cause, treatment and outcome, and returns the updated record.
         /// </summary>
         /// <param name="input"></param>
         /// <returns></returns>
@@ -23,6 +25,7 @@ namespace Zalvotia.Ics.Fire.Records
 
         /// <summary>
         /// 按设备编号统计
+        /// Returns one alarm count per record type for the given device number.
         /// </summary>
         /// <param name="deviceNo"></param>
         /// <returns></returns>
@@ -30,6 +33,7 @@ namespace Zalvotia.Ics.Fire.Records
 
         /// <summary>
         /// 获取当前单位告警节点
+        /// Lists the zones of this panel that are alarming right now.
         /// </summary>
         /// <param name="clientId"></param>
         /// <returns></returns>

@@ -5,24 +5,26 @@ namespace Zalvotia.Ics.Fire.Clients.Dtos
 {
     /// <summary>
     /// 业务节点创建更新对象
+    /// Input used by both create and update of a zone.
     /// </summary>
     [Serializable]
     public class CreateUpdateFireClientNodeDto
     {
         /// <summary>
         /// 客户Id
+        /// The panel that owns this zone.
         /// </summary>
-        public Guid ClientId { get; set; }
+        public Guid ClientId { get; set; }//主设备Guid
 
         /// <summary>
         /// 节点名称
         /// </summary>
-        public string Name { get; set; }
+        public string Name { get; set; }//分区名称
 
         /// <summary>
         /// 编码
         /// </summary>
-        public string Code { get; set; }
+        public string Code { get; set; }//分区编号
 
         /// <summary>
         /// 记录类型
@@ -32,21 +34,22 @@ namespace Zalvotia.Ics.Fire.Clients.Dtos
         /// <summary>
         /// 位置
         /// </summary>
-        public string Position { get; set; }
+        public string Position { get; set; } //定位（锚点）
 
         /// <summary>
         /// 顺序
+        /// Sort position of the zone within its panel.
         /// </summary>
-        public int Index { get; set; }
+        public int Index { get; set; }//排序
 
         /// <summary>
         /// 禁用语音
         /// </summary>
-        public bool DisableVoice { get; set; }
+        public bool DisableVoice { get; set; }//是否禁音
 
         /// <summary>
         /// 备注
         /// </summary>
-        public string Remark { get; set; }
+        public string Remark { get; set; }//备注
     }
 }

@@ -5,6 +5,7 @@ namespace Zalvotia.Ics.Fire.Clients.Dtos
 {
     /// <summary>
     /// 业务单位Dto
+    /// Panel output with full audit fields from the base class.
     /// </summary>
     [Serializable]
     public class FireClientDto : FullAuditedEntityDto<Guid>
@@ -12,32 +13,32 @@ namespace Zalvotia.Ics.Fire.Clients.Dtos
         /// <summary>
         /// 单位名称
         /// </summary>
-        public string Name { get; set; }
+        public string Name { get; set; }//——报警器名称--
 
         /// <summary>
         /// 编码
         /// </summary>
-        public string Code { get; set; }
+        public string Code { get; set; }//——报警器编号--
 
         /// <summary>
         /// 短信手机号
         /// </summary>
-        public string SmsPhoneNumbers { get; set; }
+        public string SmsPhoneNumbers { get; set; }//——短信通知号码
 
         /// <summary>
         /// 备注
         /// </summary>
-        public string Remark { get; set; }
+        public string Remark { get; set; }//——备注
 
         /// <summary>
         /// 图片地址
         /// </summary>
-        public string MapImgUrl { get; set; }
+        public string MapImgUrl { get; set; }//——位置示意图
 
         /// <summary>
         /// 语音中心号码
         /// </summary>
-        public string VoiceNo { get; set; }
+        public string VoiceNo { get; set; }//语音编号
 
         /// <summary>
         /// 消息中心分组Id

@@ -6,8 +6,14 @@ using Volo.Abp.Application.Dtos;
 
 namespace Zalvotia.Ics.Fire.Clients.Dtos
 {
+    /// <summary>
+    /// Paged zone query limited to a single panel.
+    /// </summary>
     public class FireClientNodePagedAndSortedResultRequestDto : PagedAndSortedResultRequestDto   
     {
-        public Guid ClientId { get; set; }
+        /// <summary>
+        /// Panel whose zones are listed.
+        /// </summary>
+        public Guid ClientId { get; set; }//主设备Guid
     }
 }

@@ -4,6 +4,7 @@ namespace Zalvotia.Ics.Fire.Records.Dtos
 {
     /// <summary>
     /// 火警关闭对象
+    /// Input for closing an alarm record identified by Id.
     /// </summary>
     [Serializable]
     public class CloseFireAlertRecordDto
@@ -15,6 +16,7 @@ namespace Zalvotia.Ics.Fire.Records.Dtos
 
         /// <summary>
         /// 是否已经关闭
+        /// Carries the closed state that the close call receives.
         /// </summary>
         public bool IsClosed { get; set; }
 

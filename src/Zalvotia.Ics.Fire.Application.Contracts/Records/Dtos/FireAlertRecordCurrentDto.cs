@@ -12,6 +12,7 @@ namespace Zalvotia.Ics.Fire.Records.Dtos
     /// <summary>
     /// CloseTime and CloserId are not nullable, so a record that is still open holds the default
     /// values of those types. Read IsClosed, not these fields, to tell whether a record was closed.
+    /// Alarm record shape with the panel and zone names added for display.
     /// </summary>
     [Serializable]
     public class FireAlertRecordCurrentDto : EntityDto<Guid>
@@ -23,6 +24,7 @@ namespace Zalvotia.Ics.Fire.Records.Dtos
 
         /// <summary>
         /// 设备记录时间
+        /// RecoredTime is the device's record time, while ServerTime is the server's.
         /// </summary>
         public DateTime RecoredTime { get; set; }
 
@@ -48,6 +50,7 @@ namespace Zalvotia.Ics.Fire.Records.Dtos
 
         /// <summary>
         /// 销警时间
+        /// CloseTime and CloserId are not nullable, so an open record still has values here.
         /// </summary>
         public DateTime CloseTime { get; set; }
 

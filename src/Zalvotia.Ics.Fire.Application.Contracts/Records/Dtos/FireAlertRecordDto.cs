@@ -6,6 +6,7 @@ namespace Zalvotia.Ics.Fire.Records.Dtos
 {
     /// <summary>
     /// 告警记录Dto
+    /// Alarm record as returned by reads and by closing.
     /// </summary>
     [Serializable]
     public class FireAlertRecordDto : EntityDto<Guid>
@@ -17,6 +18,7 @@ namespace Zalvotia.Ics.Fire.Records.Dtos
 
         /// <summary>
         /// 设备记录时间
+        /// RecoredTime is the device's record time, while ServerTime is the server's.
         /// </summary>
         public DateTime RecoredTime { get; set; }
 
@@ -42,6 +44,7 @@ namespace Zalvotia.Ics.Fire.Records.Dtos
 
         /// <summary>
         /// 销警时间
+        /// CloseTime and CloserId are not nullable, so an open record still has values here.
         /// </summary>
         public DateTime CloseTime { get; set; }
 

@@ -6,6 +6,9 @@ using System;
 
 namespace Zalvotia.Ics.Fire.Records.Dtos
 {
+    /// <summary>
+    /// One row of the per-type alarm count for a device.
+    /// </summary>
     [Serializable]
     public class FireAlertRecordTypeCountDto
     {
