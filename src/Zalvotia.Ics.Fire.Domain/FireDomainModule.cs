@@ -1,0 +1,9 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Fire
+{
+    [DependsOn(typeof(FireDomainSharedModule))]
+    public class FireDomainModule : AbpModule
+    {
+    }
+}
