@@ -1,6 +1,8 @@
 using Riok.Mapperly.Abstractions;
 using Zalvotia.Ics.Fire.Clients;
 using Zalvotia.Ics.Fire.Clients.Dtos;
+using Zalvotia.Ics.Fire.Records;
+using Zalvotia.Ics.Fire.Records.Dtos;
 
 namespace Zalvotia.Ics.Fire
 {
@@ -17,5 +19,9 @@ namespace Zalvotia.Ics.Fire
         public static partial FireClientNodeDto ToDto(this FireClientNode node);
 
         public static partial void CopyTo(this CreateUpdateFireClientNodeDto input, FireClientNode node);
+
+        public static partial FireAlertRecordDto ToDto(this FireAlertRecord record);
+
+        public static partial void CopyTo(this CloseFireAlertRecordDto input, FireAlertRecord record);
     }
 }

@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Zalvotia.Ics.Fire.Clients;
+using Zalvotia.Ics.Fire.Records;
 
 namespace Zalvotia.Ics.Fire.EntityFrameworkCore
 {
@@ -13,5 +14,7 @@ namespace Zalvotia.Ics.Fire.EntityFrameworkCore
         public DbSet<FireClient> FireClients { get; set; }
 
         public DbSet<FireClientNode> FireClientNodes { get; set; }
+
+        public DbSet<FireAlertRecord> FireAlertRecords { get; set; }
     }
 }
